@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Level 2 countdown of 80 seconds; when it ends the next level is unlocked and level selection
+/// loads.
+/// </summary>
+[Serializable]
+public class zamansayacı2 : MonoBehaviour
+{
+    public float timeLeft;
+    public int min;
+    public int sec;
+    public GUIStyle newStyle;
+
+    public virtual void Start()//kullanılacak süre,yazı tipi
+    {
+        timeLeft = 80f;
+        newStyle.fontSize = 50;
+    }
+    public virtual void Update()//zamanın geri sayması ve 0'a inince fonksiyonun uygulanması
+    {
+        if (timeLeft <= 0)
+        {
+            timeLeft = 0;
+            gameOver();
+        }
+        else timeLeft -= 1 * Time.deltaTime;
+    }
+    public virtual String FormatTime()//fazla vakit gittiğinde yazıların belirli bir dizilimde sıralanması
+    {
+        // Example: timeLeft 7.8 gives sec 7 and "07"; 45.2 gives "45".
+        sec = (int)(timeLeft % 80);
+        String stringTime = null;
+        if (sec < 10) stringTime = stringTime + "0" + sec;
+        else stringTime = stringTime + sec;
+        return stringTime;
+    }
+    public virtual void gameOver()//etkileşim objesinin kendini 1 sayması sonrasında bölümleri açmak için güncelleme
+    {
+        // The key must match the one level selection reads.
+        PlayerPrefs.SetInt("Loading3", 1);
+        Application.LoadLevel("Bölümler");
+    }
+    public virtual void OnGUI()
+    {
+
+        string stringTime = FormatTime();
+        GUI.Label(new Rect(15, 130, 80, 50), stringTime, newStyle);
+
+    }
+}
