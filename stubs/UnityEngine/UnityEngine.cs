@@ -113,20 +113,10 @@ namespace UnityEngine
         public int fontSize;
     }
 
+    // Nothing is laid out here, so where a label stands is not kept.
     public struct Rect
     {
-        public float x;
-        public float y;
-        public float width;
-        public float height;
-
-        public Rect(float x, float y, float width, float height)
-        {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
-        }
+        public Rect(float x, float y, float width, float height) { }
     }
 
     public static class GUI
